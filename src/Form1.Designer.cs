@@ -290,6 +290,7 @@ namespace SigGenV1
       this.textBoxTemperature.TabIndex = 54;
       this.toolTip1.SetToolTip(this.textBoxTemperature, "Click to update");
       this.textBoxTemperature.WordWrap = false;
+      this.textBoxTemperature.Click += new System.EventHandler(this.textBoxTemperature_Click);
       // 
       // label3
       // 

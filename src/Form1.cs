@@ -2188,6 +2188,12 @@ namespace SigGenV1
 
     private void textBoxVoltage_Click(object sender, EventArgs e)
     {
+      getMyUSBvoltage();
+    }
+
+    private void textBoxTemperature_Click(object sender, EventArgs e)
+    {
+      getMyTemperature();
     }
 
     private void timerConnection_Tick(object sender, EventArgs e)
