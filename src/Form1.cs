@@ -1641,11 +1641,16 @@ namespace SigGenV1
           for (int i = 0; i < scanItems.Length; i++)
           {
             // A bare suffix gets its unit spelled out before sending, for example "1500M" becomes
-            // "1500MHZ". Validation above ran on the unchanged item.
-            string myFreq = scanItems[i].Replace("H","HZ");
-            myFreq = myFreq.Replace("K", "KHZ");
-            myFreq = myFreq.Replace("M", "MHZ");
-            myFreq = myFreq.Replace("G", "GHZ");
+            // "1500MHZ"; an item that already ends in its unit ("2GHZ") is sent as it is.
+            // Validation above ran on the unchanged item.
+            string myFreq = scanItems[i];
+            if (!myFreq.ToUpper().EndsWith("HZ"))
+            {
+              myFreq = myFreq.Replace("H", "HZ");
+              myFreq = myFreq.Replace("K", "KHZ");
+              myFreq = myFreq.Replace("M", "MHZ");
+              myFreq = myFreq.Replace("G", "GHZ");
+            }
 
             sendCommand("LIST:ADD " + myFreq);
 
