@@ -24,7 +24,7 @@ fi
 form="$here/../src/Form1.cs"
 maker=$(sed -n 's/.*globalUnitIdentify = "\(.*\)";/\1/p' "$form")
 model=$(grep -A2 'deviceSupportList = {' "$form" | tail -n 1 | tr -d ' ",\r')
-mono "$here/SigGenStub/bin/Debug/net48/SigGenStub.exe" 127.0.0.1 "$maker" "$model" 1234 6.12 3 2 1 search & pids+=($!)
+mono "$here/SigGenStub/bin/Debug/net48/SigGenStub.exe" 127.0.0.1 "$maker" "$model" 1234 6.12 3 2 INTLOCK 1 search & pids+=($!)
 until (exec 3<>/dev/tcp/127.0.0.1/10001) 2>/dev/null; do sleep 0.2; done
 socat PTY,link=/dev/ttyUSB0,raw,echo=0 TCP:127.0.0.1:10001 & pids+=($!)
 socat PTY,link=/dev/ttyUSB1,raw,echo=0 SYSTEM:'cat >/dev/null' & pids+=($!)

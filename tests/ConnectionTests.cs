@@ -66,6 +66,21 @@ namespace SweeperPro.Tests
       }
     }
 
+    [Theory]
+    [InlineData(1, "INTLOCK", "Internal")]
+    [InlineData(1, "EXTLOCK", "External")]
+    [InlineData(1, "FREE", "None!")]
+    [InlineData(2, "MISSING", "Missing REF")]
+    public void ReferenceBoxFollowsTheReferenceGeneration(int generation, string status, string shown)
+    {
+      using (FormDriver driver = new FormDriver())
+      {
+        driver.ConnectLan(referenceGeneration: generation, referenceStatus: status);
+
+        Assert.Equal(shown, driver.Text("textBoxRef"));
+      }
+    }
+
     [Fact]
     public void ConnectOverSerialReadsTheUnitBackAndRefusesASilentPort()
     {

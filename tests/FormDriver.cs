@@ -73,9 +73,9 @@ namespace SweeperPro.Tests
     }
 
     // A unit of the program's own maker on a loopback address of its own, then Connect over the LAN.
-    public SignalGenerator ConnectLan(string model = null, string maker = null, string firmware = "6.12", int channels = 1)
+    public SignalGenerator ConnectLan(string model = null, string maker = null, string firmware = "6.12", int channels = 1, int referenceGeneration = 2, string referenceStatus = "INTLOCK")
     {
-      Unit = new SignalGenerator("127.0.0." + nextAddress++, maker ?? Get<string>("globalUnitIdentify"), model ?? Model(), 1234, firmware, 3, 2, channels, false);
+      Unit = new SignalGenerator("127.0.0." + nextAddress++, maker ?? Get<string>("globalUnitIdentify"), model ?? Model(), 1234, firmware, 3, referenceGeneration, referenceStatus, channels, false);
       Unit.Start();
       Type("comboBoxCOM", Unit.Address);
       Click("buttonConnect");

@@ -35,6 +35,25 @@ namespace SweeperPro.Tests
     }
 
     [Fact]
+    public void ListOfOneItemIsNotReadyToSweep()
+    {
+      using (FormDriver driver = ConnectInListMode())
+      {
+        driver.Type("textBoxList", "1500M");
+
+        driver.Click("buttonSaveList");
+
+        Assert.Contains("LIST:ADD 1500MHZ", driver.Sent("LIST:SIZE?"));
+        Assert.Equal(Color.Salmon, driver.Colour("textBoxLoaded"));
+        Assert.Contains("List Errors :(", driver.Status);
+
+        driver.Click("buttonStart");
+        Assert.DoesNotContain("INIT:IMM", driver.Sent("INIT:IMM"));
+        Assert.Equal(ProgressBarStyle.Blocks, driver.Get<ProgressBar>("progressBarSweep").Style);
+      }
+    }
+
+    [Fact]
     public void BadListItemsAreReportedAndNothingIsSent()
     {
       using (FormDriver driver = ConnectInListMode())

@@ -160,6 +160,21 @@ namespace SweeperPro.Tests
     }
 
     [Fact]
+    public void TwoChannelModelWithOldFirmwareIsWarnedAndAskedNoChannel()
+    {
+      using (FormDriver driver = new FormDriver())
+      {
+        string model = System.Array.Find(driver.Get<string[]>("deviceSupportList"), name => name.EndsWith("X"));
+
+        List<string> dialogs = driver.Dialogs(() => driver.ConnectLan(model, null, "14", 2));
+
+        Assert.Equal(": Your device does not support sweeping or requires a firmware update!", Assert.Single(dialogs));
+        Assert.DoesNotContain("CHANNEL?", driver.Sent("*SYSVOLTS?"));
+        Assert.False(driver.Get<GroupBox>("groupBoxChan").Visible);
+      }
+    }
+
+    [Fact]
     public void HelpLinkShowsTheInstructions()
     {
       using (FormDriver driver = new FormDriver())

@@ -2,7 +2,10 @@
 // its state and answers the program's commands over TCP port 10001 at the address given at start
 // (the serial port reaches it through socat, see stubs/run.sh), and answers the Search broadcast
 // on UDP port 30718. Usage:
-//   SigGenStub.exe address maker model serial firmware hardwareRev referenceGeneration channels [search]
+//   SigGenStub.exe address maker model serial firmware hardwareRev referenceGeneration referenceStatus
+//                  channels [search]
+// referenceGeneration is 1 (10 MHz) or 2 (100 MHz); referenceStatus is INTLOCK, EXTLOCK, MISSING,
+// CONFLICT, FREE or UNLOCKED.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -36,7 +39,6 @@ namespace SigGenStub
 
     public String Volts = "5.02";
     public String TempC = "35.5";
-    public String ReferenceStatus = "INTLOCK";
     public bool Sweeping = false;
     public readonly List<String> Received = new List<String>();
     public readonly String Address;
@@ -45,19 +47,21 @@ namespace SigGenStub
     private readonly String identity;
     private readonly String revision;
     private readonly int referenceGeneration;
+    private readonly String referenceStatus;
     private Channel[] channels;
     private int channel = 0;
     private String lastError = "0,No error";
     private TcpListener listener;
     private UdpClient searchListener;
 
-    public SignalGenerator(String address, String maker, String model, int serial, String firmware, int hardwareRev, int referenceGeneration, int channelCount, bool answerSearch)
+    public SignalGenerator(String address, String maker, String model, int serial, String firmware, int hardwareRev, int referenceGeneration, String referenceStatus, int channelCount, bool answerSearch)
     {
       this.Address = address;
       this.answerSearch = answerSearch;
       this.identity = maker + "," + model + "," + serial + ",V" + firmware;
       this.revision = "Rev " + hardwareRev;
       this.referenceGeneration = referenceGeneration;
+      this.referenceStatus = referenceStatus;
       this.channels = new Channel[channelCount];
       reset();
     }
@@ -65,7 +69,7 @@ namespace SigGenStub
     public static void Main(String[] args)
     {
       Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
-      new SignalGenerator(args[0], args[1], args[2], int.Parse(args[3]), args[4], int.Parse(args[5]), int.Parse(args[6]), int.Parse(args[7]), args.Length > 8).Start();
+      new SignalGenerator(args[0], args[1], args[2], int.Parse(args[3]), args[4], int.Parse(args[5]), int.Parse(args[6]), args[7], int.Parse(args[8]), args.Length > 9).Start();
       Console.WriteLine("Unit " + args[2] + " listening on " + args[0] + ":" + LAN_PORT);
       Thread.Sleep(Timeout.Infinite);
     }
@@ -205,9 +209,9 @@ namespace SigGenStub
         case "*REV?": return revision;
         case "*REFFREQ?":
         case "SYSREF FREQ?": return referenceGeneration == 2 ? "100MHZ" : "10MHZ";
-        case "SYSREF STATUS?": return ReferenceStatus;
-        case "*EXTREF?": return ReferenceStatus.StartsWith("EXT") ? "ON" : "OFF";
-        case "*INTREF?": return ReferenceStatus.StartsWith("INT") ? "ON" : "OFF";
+        case "SYSREF STATUS?": return referenceStatus;
+        case "*EXTREF?": return referenceStatus.StartsWith("EXT") ? "ON" : "OFF";
+        case "*INTREF?": return referenceStatus.StartsWith("INT") ? "ON" : "OFF";
         case "*SYSVOLTS?": return Volts;
         case "*TEMPC?": return TempC;
         case "SYST:ERR?":
