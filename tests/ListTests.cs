@@ -8,12 +8,17 @@ namespace SweeperPro.Tests
   // Jobs 16 to 19: saving, loading and resetting the frequency list, and its loaded count.
   public class ListTests
   {
-    private static FormDriver ConnectInListMode()
+    private static FormDriver ConnectInListMode(params string[] stored)
     {
       FormDriver driver = new FormDriver();
       driver.ConnectLan();
       driver.Click("radioButtonModeList");
       driver.Sent("SWE:MODE LIST");
+      // Stored after the mode switch, which reads the list back, so the form has not seen them.
+      foreach (string item in stored)
+      {
+        driver.Unit.Handle("LIST:ADD " + item);
+      }
       return driver;
     }
 
@@ -72,10 +77,8 @@ namespace SweeperPro.Tests
     [Fact]
     public void LoadListShowsTheUnitsList()
     {
-      using (FormDriver driver = ConnectInListMode())
+      using (FormDriver driver = ConnectInListMode("1500MHZ", "2GHZ"))
       {
-        driver.Unit.Handle("LIST:ADD 1500MHZ");
-        driver.Unit.Handle("LIST:ADD 2GHZ");
 
         driver.Click("buttonLoadList");
 
@@ -86,10 +89,8 @@ namespace SweeperPro.Tests
     [Fact]
     public void ResetListClearsTheUnitsList()
     {
-      using (FormDriver driver = ConnectInListMode())
+      using (FormDriver driver = ConnectInListMode("1500MHZ", "2GHZ"))
       {
-        driver.Unit.Handle("LIST:ADD 1500MHZ");
-        driver.Unit.Handle("LIST:ADD 2GHZ");
         driver.Click("textBoxLoaded");
 
         driver.Click("buttonClearList");
@@ -103,10 +104,8 @@ namespace SweeperPro.Tests
     [Fact]
     public void ClickingTheLoadedCountReadsItAgain()
     {
-      using (FormDriver driver = ConnectInListMode())
+      using (FormDriver driver = ConnectInListMode("1500MHZ", "2GHZ"))
       {
-        driver.Unit.Handle("LIST:ADD 1500MHZ");
-        driver.Unit.Handle("LIST:ADD 2GHZ");
 
         driver.Click("textBoxLoaded");
 
