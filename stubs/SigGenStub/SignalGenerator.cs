@@ -39,7 +39,6 @@ namespace SigGenStub
 
     public String Volts = "5.02";
     public String TempC = "35.5";
-    public bool Sweeping = false;
     public readonly List<String> Received = new List<String>();
     public readonly String Address;
 
@@ -175,7 +174,6 @@ namespace SigGenStub
         channels[i] = new Channel();
       }
       channel = 0;
-      Sweeping = false;
     }
 
     //a query gets its reply, a set command changes the state and gets none (null)
@@ -302,18 +300,18 @@ namespace SigGenStub
           ch.List.Clear();
           return true;
         case "INIT:IMM":
-          Sweeping = true;
           ch.RfOn = true;
           return true;
         case "ABORT":
-          Sweeping = false;
           ch.RfOn = false;
           return true;
         case "*RST":
           reset();
           return true;
-        case "*SAVESTATE":
         case "*CLS":
+          lastError = "0,No error";
+          return true;
+        case "*SAVESTATE":
           return true;
       }
       return false;
