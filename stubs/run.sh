@@ -13,11 +13,13 @@ fi
 ip link set lo up
 ip route add default dev lo
 pids=()
-trap 'kill "${pids[@]}" 2>/dev/null; rm -f /dev/ttyUSB0 /dev/ttyUSB1' EXIT
+display=$(mktemp)
+trap 'kill "${pids[@]}" 2>/dev/null; rm -f /dev/ttyUSB0 /dev/ttyUSB1 "$display"' EXIT
 if [ -z "${DISPLAY:-}" ]; then
-  Xvfb :97 -screen 0 1024x768x24 -nolisten tcp >/dev/null 2>&1 & pids+=($!)
-  export DISPLAY=:97
-  until [ -e /tmp/.X11-unix/X97 ]; do sleep 0.1; done
+  # Xvfb picks a free display and writes its number once it is ready.
+  Xvfb -displayfd 3 -screen 0 1024x768x24 -nolisten tcp 3>"$display" 2>/dev/null & pids+=($!)
+  until [ -s "$display" ]; do sleep 0.1; done
+  export DISPLAY=":$(cat "$display")"
 fi
 # The unit's maker and model come from the program's own tables (the second model covers the
 # designer's 8000 to 12000 MHz sweep); tests/FormDriver.cs expects its details.
