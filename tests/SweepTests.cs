@@ -101,7 +101,7 @@ namespace SweeperPro.Tests
     {
       using (FormDriver driver = new FormDriver())
       {
-        var unit = driver.ConnectLan();
+        driver.ConnectLan();
         ProgressBar progress = driver.Get<ProgressBar>("progressBarSweep");
 
         driver.Click("buttonStart");
