@@ -259,10 +259,20 @@ namespace SigGenStub
           }
           return false;
         case "POWER":
-          return float.TryParse(value, NumberStyles.Float, CultureInfo.InvariantCulture, out ch.Power);
+          float power;
+          if (float.TryParse(value, NumberStyles.Float, CultureInfo.InvariantCulture, out power))
+          {
+            ch.Power = power;
+            return true;
+          }
+          return false;
         case "OUTP:STAT":
-          ch.RfOn = value == "ON";
-          return value == "ON" || value == "OFF";
+          if (value == "ON" || value == "OFF")
+          {
+            ch.RfOn = value == "ON";
+            return true;
+          }
+          return false;
         case "FREQ:START":
         case "FREQ:STOP":
         case "LIST:ADD":
@@ -284,9 +294,9 @@ namespace SigGenStub
           }
           return true;
         case "SWE:POINTS":
-          return int.TryParse(value, out ch.Points);
+          return setNumber(value, ref ch.Points);
         case "SWE:DWELL":
-          return int.TryParse(value, out ch.Dwell);
+          return setNumber(value, ref ch.Dwell);
         case "LIST:DIR":
           if (value == "UP" || value == "DOWN")
           {
@@ -295,7 +305,7 @@ namespace SigGenStub
           }
           return false;
         case "INIT:CONT":
-          return int.TryParse(value, out ch.Continuous);
+          return setNumber(value, ref ch.Continuous);
         case "LIST:CLEAR":
           ch.List.Clear();
           return true;
@@ -313,6 +323,18 @@ namespace SigGenStub
           return true;
         case "*SAVESTATE":
           return true;
+      }
+      return false;
+    }
+
+    //a rejected value leaves the setting as it was
+    private static bool setNumber(String value, ref int setting)
+    {
+      int number;
+      if (int.TryParse(value, out number))
+      {
+        setting = number;
+        return true;
       }
       return false;
     }
