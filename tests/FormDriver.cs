@@ -45,10 +45,10 @@ namespace SweeperPro.Tests
       return Get<Control>(control).Text;
     }
 
-    // The model at this index covers the designer's 8000 to 12000 MHz sweep.
-    public string Model(int index = 1)
+    // The second model covers the designer's 8000 to 12000 MHz sweep.
+    public string Model()
     {
-      return Get<string[]>("deviceSupportList")[index];
+      return Get<string[]>("deviceSupportList")[1];
     }
 
     public void Raise(string component, string onEvent, EventArgs args)

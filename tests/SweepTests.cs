@@ -16,6 +16,12 @@ namespace SweeperPro.Tests
       driver.Type("textBoxSweepDwell", "500");
     }
 
+    // The two-channel model that connectionStuff checks for.
+    private static string TwoChannelModel(FormDriver driver)
+    {
+      return System.Array.Find(driver.Get<string[]>("deviceSupportList"), name => name.EndsWith("X"));
+    }
+
     [Fact]
     public void ModeButtonsSwitchBetweenScanAndList()
     {
@@ -140,9 +146,8 @@ namespace SweeperPro.Tests
     {
       using (FormDriver driver = new FormDriver())
       {
-        // The two-channel model that connectionStuff checks for, with firmware above 14.
-        string model = System.Array.Find(driver.Get<string[]>("deviceSupportList"), name => name.EndsWith("X"));
-        var unit = driver.ConnectLan(model, null, "15.1", 2);
+        // Firmware above 14 is asked for its channel.
+        var unit = driver.ConnectLan(TwoChannelModel(driver), null, "15.1", 2);
         Assert.True(driver.Get<GroupBox>("groupBoxChan").Visible);
         Assert.True(driver.Get<RadioButton>("radioButtonCH1").Checked);
         unit.Handle("CHANNEL 2");
@@ -164,9 +169,7 @@ namespace SweeperPro.Tests
     {
       using (FormDriver driver = new FormDriver())
       {
-        string model = System.Array.Find(driver.Get<string[]>("deviceSupportList"), name => name.EndsWith("X"));
-
-        List<string> dialogs = driver.Dialogs(() => driver.ConnectLan(model, null, "14", 2));
+        List<string> dialogs = driver.Dialogs(() => driver.ConnectLan(TwoChannelModel(driver), null, "14", 2));
 
         Assert.Equal(": Your device does not support sweeping or requires a firmware update!", Assert.Single(dialogs));
         Assert.DoesNotContain("CHANNEL?", driver.Sent("*SYSVOLTS?"));
