@@ -589,9 +589,8 @@ namespace SigGenV1
         {
           String[] tempPieces = tempString.Split(',');
           // The reply must have exactly four comma-separated fields, with the first starting with
-          // globalUnitIdentify. A first field shorter than that makes Substring throw, and the
-          // catch reports the error in the status bar.
-          if ((tempPieces.Length == 4) && (tempPieces[0].Substring(0, globalUnitIdentify.Length).CompareTo(globalUnitIdentify) == 0))
+          // globalUnitIdentify.
+          if ((tempPieces.Length == 4) && tempPieces[0].StartsWith(globalUnitIdentify))
           {
             // All the device tables are parallel to deviceSupportList. A model added here needs an
             // entry at the same index in every list.

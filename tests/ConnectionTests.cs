@@ -102,7 +102,7 @@ namespace SweeperPro.Tests
 
     [Theory]
     [InlineData(null, "UNKNOWN1", "is not supported by this application, please visit")]
-    [InlineData("Another Instruments Co", null, "Manufacturer [Another Instruments Co] devices are not supported")]
+    [InlineData("Other Labs", null, "Manufacturer [Other Labs] devices are not supported")]
     public void UnsupportedUnitIsRefused(string maker, string model, string message)
     {
       using (FormDriver driver = new FormDriver())
