@@ -55,7 +55,7 @@ namespace SweeperPro.Tests
       {
         driver.ConnectLan();
 
-        Assert.Equal(driver.Model() + " - Rev 3 - SER:1234 - V6.12", driver.Text("unitInfoBox"));
+        Assert.Equal(driver.Model() + FormDriver.UnitDetails, driver.Text("unitInfoBox"));
         Assert.Equal("Locked (INT)", driver.Text("textBoxRef"));
         Assert.True(driver.Get<RadioButton>("radioButtonModeScan").Checked);
         Assert.Equal("2000.00000", driver.Text("textBoxSweepStart"));
@@ -88,7 +88,7 @@ namespace SweeperPro.Tests
       {
         driver.ConnectSerial("/dev/ttyUSB0");
 
-        Assert.Equal(driver.Model() + FormDriver.ScriptUnitDetails, driver.Text("unitInfoBox"));
+        Assert.Equal(driver.Model() + FormDriver.UnitDetails, driver.Text("unitInfoBox"));
         Assert.Equal("Locked (INT)", driver.Text("textBoxRef"));
         Assert.True(driver.Get<RadioButton>("radioButtonModeScan").Checked);
 

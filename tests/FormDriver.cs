@@ -19,7 +19,8 @@ namespace SweeperPro.Tests
   {
     // The stand-in that stubs/run.sh starts: it answers Search and sits behind /dev/ttyUSB0.
     public const string ScriptUnitAddress = "127.0.0.1";
-    public const string ScriptUnitDetails = " - Rev 3 - SER:1234 - V6.12";
+    // What the unit box shows after the model, for that stand-in and for ConnectLan's units.
+    public const string UnitDetails = " - Rev 3 - SER:1234 - V6.12";
     private static int nextAddress = 10;
 
     public readonly Form1 Form = new Form1();

@@ -79,7 +79,6 @@ namespace SweeperPro.Tests
     {
       using (FormDriver driver = ConnectInListMode("1500MHZ", "2GHZ"))
       {
-
         driver.Click("buttonLoadList");
 
         Assert.Equal("1500000000HZ,2000000000HZ", driver.Text("textBoxList"));
@@ -106,7 +105,6 @@ namespace SweeperPro.Tests
     {
       using (FormDriver driver = ConnectInListMode("1500MHZ", "2GHZ"))
       {
-
         driver.Click("textBoxLoaded");
 
         Assert.Equal("2", driver.Text("textBoxLoaded"));

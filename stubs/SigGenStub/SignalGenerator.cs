@@ -252,12 +252,7 @@ namespace SigGenStub
           }
           return false;
         case "SWE:MODE":
-          if (value == "LIST" || value == "SCAN")
-          {
-            ch.Mode = value;
-            return true;
-          }
-          return false;
+          return setChoice(value, ref ch.Mode, "LIST", "SCAN");
         case "POWER":
           float power;
           if (float.TryParse(value, NumberStyles.Float, CultureInfo.InvariantCulture, out power))
@@ -274,36 +269,22 @@ namespace SigGenStub
           }
           return false;
         case "FREQ:START":
+          return setHz(value, ref ch.StartHz);
         case "FREQ:STOP":
+          return setHz(value, ref ch.StopHz);
         case "LIST:ADD":
-          if (!parseHz(value, out hz))
-          {
-            return false;
-          }
-          if (name == "LIST:ADD")
+          if (parseHz(value, out hz))
           {
             ch.List.Add(hz);
+            return true;
           }
-          else if (name == "FREQ:START")
-          {
-            ch.StartHz = hz;
-          }
-          else
-          {
-            ch.StopHz = hz;
-          }
-          return true;
+          return false;
         case "SWE:POINTS":
           return setNumber(value, ref ch.Points);
         case "SWE:DWELL":
           return setNumber(value, ref ch.Dwell);
         case "LIST:DIR":
-          if (value == "UP" || value == "DOWN")
-          {
-            ch.Direction = value;
-            return true;
-          }
-          return false;
+          return setChoice(value, ref ch.Direction, "UP", "DOWN");
         case "INIT:CONT":
           return setNumber(value, ref ch.Continuous);
         case "LIST:CLEAR":
@@ -334,6 +315,27 @@ namespace SigGenStub
       if (int.TryParse(value, out number))
       {
         setting = number;
+        return true;
+      }
+      return false;
+    }
+
+    private static bool setHz(String value, ref long setting)
+    {
+      long hz;
+      if (parseHz(value, out hz))
+      {
+        setting = hz;
+        return true;
+      }
+      return false;
+    }
+
+    private static bool setChoice(String value, ref String setting, params String[] choices)
+    {
+      if (Array.IndexOf(choices, value) >= 0)
+      {
+        setting = value;
         return true;
       }
       return false;
