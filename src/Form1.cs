@@ -278,7 +278,11 @@ namespace SigGenV1
     {
       if (myGlobalTCPclient != null)
       {
-        myGlobalTCPclient.GetStream().Close();
+        // A link the device dropped has no stream left to close.
+        if (myGlobalTCPclient.Connected)
+        {
+          myGlobalTCPclient.GetStream().Close();
+        }
         myGlobalTCPclient.Close();
         myGlobalTCPclient = null;
       }
@@ -312,8 +316,9 @@ namespace SigGenV1
         }
         else
         {
-          // Rethrows the error captured by the callback. The caller turns any exception into a
-          // null client.
+          // Closes the client and rethrows the error captured by the callback. The caller turns any
+          // exception into a null client.
+          tcpclient.Close();
           throw socketexception;
         }
       }
@@ -361,36 +366,44 @@ namespace SigGenV1
       var endPoint = new IPEndPoint(IPAddress.Broadcast, returnPort);
       byte[] myPacket = new byte[] { 0x00, 0x00, 0x00, 0xF6 };       //000000F6 => 0.0.0.246
 
-      udpClient.Send(myPacket, myPacket.Length, endPoint);
-      var endPointAny = new IPEndPoint(IPAddress.Any, 0);
-
-      int counter = 0;
-      // Polls for up to 20 * 100 ms (2 s) for the first reply to the broadcast.
-      while (udpClient.Available == 0 && counter++ < 20)
+      try
       {
-             //wait up to 2 seconds at 100ms each
-             Thread.Sleep(COMMAND_DELAY_TIME_LAN);
-      }
+        udpClient.Send(myPacket, myPacket.Length, endPoint);
+        var endPointAny = new IPEndPoint(IPAddress.Any, 0);
 
-
-       // Reads at most 32 replies. Duplicates are skipped and the last responder ends up selected.
-       while (udpClient.Available > 0 && packetCounter++ < 32)
-       {
-        Byte[] receiveBytes = udpClient.Receive(ref endPoint);
-
-        var returnData = BitConverter.ToString(receiveBytes);
-        answer = endPoint.Address.ToString();
-        if (!comboBoxCOM.Items.Contains(answer.ToString()))
+        int counter = 0;
+        // Polls for up to 20 * 100 ms (2 s) for the first reply to the broadcast.
+        while (udpClient.Available == 0 && counter++ < 20)
         {
-          comboBoxCOM.Items.Add(answer.ToString());
+               //wait up to 2 seconds at 100ms each
+               Thread.Sleep(COMMAND_DELAY_TIME_LAN);
+        }
+
+
+         // Reads at most 32 replies. Duplicates are skipped and the last responder ends up selected.
+         while (udpClient.Available > 0 && packetCounter++ < 32)
+         {
+          Byte[] receiveBytes = udpClient.Receive(ref endPoint);
+
+          var returnData = BitConverter.ToString(receiveBytes);
+          answer = endPoint.Address.ToString();
+          if (!comboBoxCOM.Items.Contains(answer.ToString()))
+          {
+            comboBoxCOM.Items.Add(answer.ToString());
+          }
+        }
+
+        if (packetCounter > 0)
+        {
+          comboBoxCOM.SelectedItem = answer.ToString();
+          this.buttonConnect.Enabled = true;
+          this.comboBoxCOM.BackColor = Color.LightBlue;
         }
       }
-
-      if (packetCounter > 0)
+      catch (SocketException)
       {
-        comboBoxCOM.SelectedItem = answer.ToString();
-        this.buttonConnect.Enabled = true;
-        this.comboBoxCOM.BackColor = Color.LightBlue;
+        // No network, or an error reply to the broadcast: no unit is listed.
+        statusBarAdd("Search Failure!");
       }
 
       udpClient.Close();
@@ -494,6 +507,7 @@ namespace SigGenV1
         }
         catch (System.Exception)
         {
+          rfSerialTest.Close();
           rfSerialTest = null;
         }
       }
@@ -542,7 +556,7 @@ namespace SigGenV1
         {
           globalIsTCPlink = false;       //COM Port!
           killPort();
-          connectedPort = testPort(comboBoxCOM.SelectedItem.ToString());
+          connectedPort = testPort(comboBoxCOM.Text);
           if (isConnected()) //a connected port - device was found
           {
             if (getUnitInfoString())

@@ -1,6 +1,8 @@
+using System.Diagnostics;
 using System.Drawing;
 using System.IO.Ports;
 using System.Linq;
+using System.Net.Sockets;
 using System.Windows.Forms;
 using Xunit;
 
@@ -29,6 +31,26 @@ namespace SweeperPro.Tests
         Assert.Equal(FormDriver.ScriptUnitAddress, driver.Get<ComboBox>("comboBoxCOM").SelectedItem);
         Assert.Equal(Color.LightBlue, driver.Colour("comboBoxCOM"));
         Assert.True(driver.Get<Button>("buttonConnect").Enabled);
+      }
+    }
+
+    [Fact]
+    public void SearchWithoutANetworkFindsNothing()
+    {
+      using (FormDriver driver = new FormDriver())
+      {
+        Process.Start("ip", "route del default dev lo").WaitForExit();
+        try
+        {
+          driver.Click("buttonSearch");
+        }
+        finally
+        {
+          Process.Start("ip", "route add default dev lo").WaitForExit();
+        }
+
+        Assert.Equal(SerialPort.GetPortNames(), driver.Get<ComboBox>("comboBoxCOM").Items.Cast<string>().ToArray());
+        Assert.False(driver.Get<Button>("buttonConnect").Enabled);
       }
     }
 
@@ -66,6 +88,22 @@ namespace SweeperPro.Tests
       }
     }
 
+    [Fact]
+    public void AUnitThatDropsTheLanLinkResetsTheForm()
+    {
+      using (FormDriver driver = new FormDriver())
+      {
+        driver.ConnectLan().Dispose();
+
+        driver.Click("buttonRFON");
+        driver.Click("buttonRFON");
+
+        Assert.Contains("TCP ERROR!", driver.Status);
+        Assert.Equal("", driver.Text("unitInfoBox"));
+        Assert.Null(driver.Get<TcpClient>("myGlobalTCPclient"));
+      }
+    }
+
     [Theory]
     [InlineData(1, "INTLOCK", "Internal")]
     [InlineData(1, "EXTLOCK", "External")]
@@ -97,6 +135,12 @@ namespace SweeperPro.Tests
         Assert.Contains("BAD Port!", driver.Status);
         Assert.Equal(Color.Red, driver.Colour("comboBoxCOM"));
         Assert.Equal("", driver.Text("unitInfoBox"));
+
+        // A port name typed by hand, with none picked from the list.
+        driver.Get<ComboBox>("comboBoxCOM").Items.Clear();
+        driver.Type("comboBoxCOM", "/dev/ttyUSB0");
+        driver.Click("buttonConnect");
+        Assert.Equal(driver.Model() + FormDriver.UnitDetails, driver.Text("unitInfoBox"));
       }
     }
 

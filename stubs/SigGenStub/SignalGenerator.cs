@@ -52,6 +52,7 @@ namespace SigGenStub
     private String lastError = "0,No error";
     private TcpListener listener;
     private UdpClient searchListener;
+    private readonly List<TcpClient> links = new List<TcpClient>();
 
     public SignalGenerator(String address, String maker, String model, int serial, String firmware, int hardwareRev, int referenceGeneration, String referenceStatus, int channelCount, bool answerSearch)
     {
@@ -86,9 +87,14 @@ namespace SigGenStub
       }
     }
 
+    //switched off: the open links drop too
     public void Dispose()
     {
       listener.Stop();
+      lock (links)
+      {
+        links.ForEach(link => link.Close());
+      }
       if (searchListener != null)
       {
         searchListener.Close();
@@ -109,6 +115,10 @@ namespace SigGenStub
         while (true)
         {
           TcpClient client = listener.AcceptTcpClient();
+          lock (links)
+          {
+            links.Add(client);
+          }
           startThread(() => serve(client));
         }
       }
@@ -341,9 +351,10 @@ namespace SigGenStub
       return false;
     }
 
-    //"1500MHZ", "2GHZ", "2500000000HZ" or a bare number of Hz
+    //"1500MHZ", "2GHZ", "2500000000HZ" or a bare number of Hz; units in any case, as "1.1ghz"
     private static bool parseHz(String text, out long hz)
     {
+      text = text.ToUpperInvariant();
       String[] units = { "GHZ", "MHZ", "KHZ", "HZ" };
       long[] multipliers = { 1000000000, 1000000, 1000, 1 };
       long multiplier = 1;
