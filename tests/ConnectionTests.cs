@@ -95,6 +95,7 @@ namespace SweeperPro.Tests
       {
         driver.ConnectLan().Dispose();
 
+        // The first write after the drop still goes out; the second one fails.
         driver.Click("buttonRFON");
         driver.Click("buttonRFON");
 

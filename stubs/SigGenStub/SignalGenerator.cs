@@ -351,10 +351,9 @@ namespace SigGenStub
       return false;
     }
 
-    //"1500MHZ", "2GHZ", "2500000000HZ" or a bare number of Hz; units in any case, as "1.1ghz"
+    //"1500MHZ", "2GHZ", "2500000000HZ" or a bare number of Hz
     private static bool parseHz(String text, out long hz)
     {
-      text = text.ToUpperInvariant();
       String[] units = { "GHZ", "MHZ", "KHZ", "HZ" };
       long[] multipliers = { 1000000000, 1000000, 1000, 1 };
       long multiplier = 1;
