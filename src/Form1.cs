@@ -172,7 +172,7 @@ namespace SigGenV1
       Thread.CurrentThread.CurrentCulture = CultureInfo.GetCultureInfo("en-US");
       lostDeviceResetApp();
       getPorts();
-     labelVersion.Text = "V"+MY_APP_VERSION; ;
+      labelVersion.Text = "V"+MY_APP_VERSION;
     }
 
     private void buttonReload_Click(object sender, EventArgs e)
@@ -196,7 +196,6 @@ namespace SigGenV1
     //send a command and get a response (LAN) .TRIM \n
     private String sendLanGetResponse(String myCommand, bool waitAndRead)
     {
-      TcpClient myGlobalClient = myGlobalTCPclient;
       String myResponse = String.Empty;
 
       if (isConnected())
@@ -204,7 +203,7 @@ namespace SigGenV1
         try
         {
           Byte[] myBytesCommand = Encoding.ASCII.GetBytes(myCommand + "\n");
-          NetworkStream tcpStream = myGlobalClient.GetStream();
+          NetworkStream tcpStream = myGlobalTCPclient.GetStream();
 
           tcpStream.ReadTimeout = SERIAL_TIMEOUT;
           tcpStream.Write(myBytesCommand, 0, myBytesCommand.Length);
@@ -385,17 +384,16 @@ namespace SigGenV1
          {
           Byte[] receiveBytes = udpClient.Receive(ref endPoint);
 
-          var returnData = BitConverter.ToString(receiveBytes);
           answer = endPoint.Address.ToString();
-          if (!comboBoxCOM.Items.Contains(answer.ToString()))
+          if (!comboBoxCOM.Items.Contains(answer))
           {
-            comboBoxCOM.Items.Add(answer.ToString());
+            comboBoxCOM.Items.Add(answer);
           }
         }
 
         if (packetCounter > 0)
         {
-          comboBoxCOM.SelectedItem = answer.ToString();
+          comboBoxCOM.SelectedItem = answer;
           this.buttonConnect.Enabled = true;
           this.comboBoxCOM.BackColor = Color.LightBlue;
         }
@@ -416,7 +414,7 @@ namespace SigGenV1
       string[] ports = SerialPort.GetPortNames();
       for (int i = 0; i < ports.Length; i++)
       {
-        comboBoxCOM.Items.Add(ports[i].ToString());
+        comboBoxCOM.Items.Add(ports[i]);
       }
       if (ports.Length == 1)
       {
@@ -613,9 +611,7 @@ namespace SigGenV1
             {
               globalDeviceModel = tempPieces[1];
 
-              int unitSerial = 0;
-              Int32.TryParse(tempPieces[2], out unitSerial);
-              globalUnitSerial = (int)unitSerial;
+              Int32.TryParse(tempPieces[2], out globalUnitSerial);
 
               // The first character of the firmware field is skipped before parsing. If the rest
               // does not parse, the unit is rejected.
@@ -1501,7 +1497,7 @@ namespace SigGenV1
       // 8000000000 becomes 8000.00000.
       if ((response.Length > 0) && (long.TryParse(response, out tempLong)))
         {
-        tempFloat = (double)tempLong/1e6;
+        tempFloat = tempLong/1e6;
           this.textBoxSweepStart.Text = tempFloat.ToString("0.00000");
         }
     }
@@ -1517,7 +1513,7 @@ namespace SigGenV1
 
       if ((response.Length > 0) && (long.TryParse(response, out tempLong)))
       {
-        tempFloat = (double)tempLong / 1e6;
+        tempFloat = tempLong / 1e6;
         this.textBoxSweepStop.Text = tempFloat.ToString("0.00000");
       }
     }
@@ -1569,7 +1565,7 @@ namespace SigGenV1
         myNumber = myNumber / 1000000;
         // Bounds come from the tables at globalDeviceIndex, so this needs a supported device to be
         // connected.
-        if ((myNumber <= deviceMaxFreqList[(int)globalDeviceIndex]) && (myNumber >= deviceMinFreqList[globalDeviceIndex]))
+        if ((myNumber <= deviceMaxFreqList[globalDeviceIndex]) && (myNumber >= deviceMinFreqList[globalDeviceIndex]))
         {
           return true;
         }
@@ -1804,7 +1800,7 @@ namespace SigGenV1
       // Estimate = points * dwell plus 8 ms per point. For example, 11 points at 500 ms give 5.5 s
       // + 0.088 s = 5.59 s, returned as 5588 ms.
       float extraTime = points * dwell * 0.001f;
-      float extraTime2 = (float)points * 0.008f;
+      float extraTime2 = points * 0.008f;
 
       this.textBoxSweepTime.Text = " ~" + (extraTime+extraTime2).ToString("0.00") + " Sec";
       
