@@ -25,6 +25,7 @@ namespace SigGenV1
     private const Byte SWEEP_PLLDWELL = 5;
     private const int SWEEP_POINTS_MAX = 10000;
     private const int SWEEP_DWELL_MS_MAX = 10000;
+    private const int LIST_ITEMS_MAX = 100;
 
     private const int STATUSBARCOUNT = 90;       //Longest string in our Status Bar
     private const int SERIAL_TIMEOUT = 1000;            //Read/Write default timeouts for COM port and LAN
@@ -1142,7 +1143,7 @@ namespace SigGenV1
               {
                 this.textBoxTemperature.BackColor = Color.GreenYellow;
               }
-              else if (tempCelcius < 20)
+              else if (tempCelcius < tempCold)
               {
                 this.textBoxTemperature.BackColor = Color.LightBlue;
               }
@@ -1641,7 +1642,7 @@ namespace SigGenV1
 
         if (isGood)
         {
-          if (scanItems.Length > COMMAND_DELAY_TIME_LAN)
+          if (scanItems.Length > LIST_ITEMS_MAX)
           {
             System.Windows.Forms.MessageBox.Show("Too many items! Some might be lost!");
           }
