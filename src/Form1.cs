@@ -528,7 +528,7 @@ namespace SigGenV1
       }
     }
 
-    //Search button clicked now
+    //Connect button clicked now
     private void COMbutton_Click(object sender, EventArgs e)
     {
       if (comboBoxCOM.Text.Length > 1)
