@@ -8,7 +8,7 @@ using Xunit;
 
 namespace SweeperPro.Tests
 {
-  // Jobs 1 to 7 and 26: the window, Search, picking an entry, connecting, refusing, the watchdog.
+  // The window, Search, picking an entry, connecting, refusing, the watchdog.
   public class ConnectionTests
   {
     [Fact]

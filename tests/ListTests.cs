@@ -5,7 +5,7 @@ using Xunit;
 
 namespace SweeperPro.Tests
 {
-  // Jobs 16 to 19: saving, loading and resetting the frequency list, and its loaded count.
+  // Saving, loading and resetting the frequency list, and its loaded count.
   public class ListTests
   {
     private static FormDriver ConnectInListMode(params string[] stored)

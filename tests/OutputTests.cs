@@ -4,7 +4,7 @@ using Xunit;
 
 namespace SweeperPro.Tests
 {
-  // Jobs 8, 9, 20 and 22: power, RF on and off, typed commands, ping.
+  // Power, RF on and off, typed commands, ping.
   public class OutputTests
   {
     [Fact]

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace SweeperPro.Tests
 {
-  // Jobs 10 to 15, 21 and 23: sweep mode, settings, saving, starting and aborting, channels, help.
+  // Sweep mode, settings, saving, starting and aborting, channels, help.
   public class SweepTests
   {
     private static void TypeDesignerSweep(FormDriver driver)
